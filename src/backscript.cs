@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class backscript : MonoBehaviour {
+	public bool bol;
+	
+	
+	public float addtimer;
+	
+	// Use this for initialization
+	void Start () {
+		
+		bol = false;
+		
+		addtimer = 2;
+		
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(Input.GetKey(KeyCode.Escape))
+		{
+			// Loads the previous build index; fires every frame while Escape is held.
+			Application.LoadLevel(Application.loadedLevel - 1);
+		}
+	}
+}
