@@ -25,7 +25,7 @@ public class FuelScript : MonoBehaviour
 	/// </summary>
 	public static float fuel; // fuel
 	/// <summary>
-	/// Static and read by ResetCar, so it must be assigned before ResetCar is called.
+	/// Static and read by ResetCar; Start sets it to an object at the car's start position.
 	/// </summary>
 	public static GameObject init; // initial position
 	public Rect fuelRect;
@@ -61,6 +61,8 @@ public class FuelScript : MonoBehaviour
 		fuelLow = fuelLowBlink = false;
 		bol = videoBol = true;
 		pauseCheck = false;
+		init = new GameObject("init");
+		init.transform.position = transform.position;
 		// change checkpoint level - RESPAWN
 		if(PlayerPrefs.GetInt("l1")==1){
 			if(Application.loadedLevelName== "gameplaydesert"){ // Level 1

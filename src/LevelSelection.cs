@@ -204,6 +204,7 @@ public class LevelSelection : MonoBehaviour
         // the load fails at run time.
         if (GUI.Button(back, "", backS))
         {
+            Application.LoadLevel(Application.loadedLevel - 1);
         }
     }
     #endregion

@@ -18,9 +18,9 @@ public class backscript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(Input.GetKey(KeyCode.Escape))
+		if(Input.GetKeyUp(KeyCode.Escape))
 		{
-			// Loads the previous build index; fires every frame while Escape is held.
+			// Loads the previous build index when Escape is released.
 			Application.LoadLevel(Application.loadedLevel - 1);
 		}
 	}

@@ -62,17 +62,14 @@ public class levelComplete : MonoBehaviour {
 		if (isComplete)
 		{
 
-			// bol starts true in Start and is set false the first time the overlay draws. Nothing
-			// in this file reads it after that.
+			// bol starts true in Start and is set false the first time the overlay draws, so the
+			// interstitial is requested once per load.
 			if (bol) {
 
 				bol = false;
+				AdHandler.singleton.ShowInterstitial ();
 
 			}
-			// This sits inside the isComplete check and outside the bol check, so it runs on every
-			// OnGUI pass while the overlay is up. OnGUI is called at least once per frame and once
-			// per input event.
-			AdHandler.singleton.ShowInterstitial ();
 			cameraLevel.SetActive (true);
 			// Screen.width is an int but native_width is a float, so this is float division.
 			// Example: on a 1920x1080 screen, rx = 1920 / 1280 = 1.5 and ry = 1080 / 800 = 1.35.

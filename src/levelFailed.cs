@@ -59,8 +59,8 @@ public class levelFailed : MonoBehaviour {
 		if (isComplete) {
 			if (bol) {
 				bol=false;
+				AdHandler.singleton.ShowInterstitial ();
 			}
-			AdHandler.singleton.ShowInterstitial ();
 
 
 			// Switched on during every pass while the panel shows. The gameplay branches of Home
