@@ -89,8 +89,8 @@ public class LevelSelection : MonoBehaviour
         {
             Application.LoadLevel("tutorial");
         }
-		// Both branches draw the same two buttons, so Level1 and Level2 show only when the saved
-		// value is 0 or 1; any other value hides them.
+		// Level1 plays at 0 and 1; Level2 plays once Level1 is finished (saved value 1) and shows
+		// locked while the value is 0. Any other value hides both.
 		if (LevelReached1 == 1)
 		{
 			//Level 1	
@@ -116,14 +116,10 @@ public class LevelSelection : MonoBehaviour
 				Application.LoadLevel("gameplay");						
 			}
 			GUI.matrix = Matrix4x4.TRS(new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity, new Vector3(rx, ry, 1.0f));
-			if (GUI.Button(Level2, "", Level2S))
-			{
-				Application.LoadLevel("gameplaydesert");				
-				
-			}
+			GUI.Box(Level2, "", Level2LockedS);
 		}
-		// The same pattern repeats for each later button: it shows only when the saved value is 0
-		// or equals its own number (2, 3, 4, 5), and is hidden for any other value.
+		// The same pattern repeats for each later button: it plays when the saved value equals its
+		// own number (2, 3, 4, 5), shows locked when it is 0, and is hidden for any other value.
 		if (LevelReached2 == 2)
 		{
 			//Level 2	
@@ -137,10 +133,7 @@ public class LevelSelection : MonoBehaviour
 		{
 			//Level 2	
 			GUI.matrix = Matrix4x4.TRS(new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity, new Vector3(rx, ry, 1.0f));
-			if (GUI.Button(Level3, "", Level3S))
-			{
-				Application.LoadLevel("gameplay2");
-			}
+			GUI.Box(Level3, "", levelLeftLocked);
 		}
 		if (LevelReached3 == 3)
 		{
@@ -155,10 +148,7 @@ public class LevelSelection : MonoBehaviour
 		{
 			//Level 3
 			GUI.matrix = Matrix4x4.TRS(new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity, new Vector3(rx, ry, 1.0f));
-			if (GUI.Button(Level4, "", Level4S))
-			{
-				Application.LoadLevel("gameplaydesert2");
-			}
+			GUI.Box(Level4, "", levelLeftLocked);
 		}
 		if (LevelReached4 == 4)
 		{
@@ -175,10 +165,7 @@ public class LevelSelection : MonoBehaviour
 		{
 			//Level 4
 			GUI.matrix = Matrix4x4.TRS(new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity, new Vector3(rx, ry, 1.0f));
-			if (GUI.Button(Level5, "", Level5S))
-			{
-				Application.LoadLevel("wellscene");
-			}
+			GUI.Box(Level5, "", levelLeftLocked);
 		}
 		if (LevelReached5 == 5)
 		{
@@ -193,10 +180,7 @@ public class LevelSelection : MonoBehaviour
 		{
 			//Level 5
 			GUI.matrix = Matrix4x4.TRS(new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity, new Vector3(rx, ry, 1.0f));
-			if (GUI.Button(Level6, "", Level6S))
-			{
-				Application.LoadLevel("wellscene2");
-			}
+			GUI.Box(Level6, "", levelLeftLocked);
 		}
         //Back
         GUI.matrix = Matrix4x4.TRS(new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity, new Vector3(rx, ry, 1.0f));

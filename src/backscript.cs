@@ -18,9 +18,9 @@ public class backscript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(Input.GetKeyUp(KeyCode.Escape))
+		if(Input.GetKeyUp(KeyCode.Escape) && Application.loadedLevel > 0)
 		{
-			// Loads the previous build index when Escape is released.
+			// Loads the previous build index when Escape is released; the first scene has none.
 			Application.LoadLevel(Application.loadedLevel - 1);
 		}
 	}

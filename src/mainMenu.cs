@@ -44,10 +44,9 @@ public class mainMenu : MonoBehaviour {
 		{
 
 			bol=false;
-
+			addtimer=2;
 		}
 
-		addtimer=2;
 	}
 	void OnGUI()
 	{

@@ -54,14 +54,27 @@ public class JobTests
 	{
 		string[,] buttons = { { "FreeRide", "9 (tutorial)" }, { "Level1", "4 (gameplay)" }, { "Level2", "3 (gameplaydesert)" }, { "Level3", "5 (gameplay2)" }, { "Level4", "6 (gameplaydesert2)" }, { "Level5", "7 (wellscene)" }, { "Level6", "8 (wellscene2)" } };
 		for (int i = 0; i < buttons.GetLength(0); i++)
-			Assert.Contains("Loaded scene " + buttons[i, 1], Session.At().Run("click " + buttons[i, 0], "wait 0.1"));
+		{
+			Session s = new Session();
+			if (i > 1)
+				PlayerPrefs.SetInt("SavedLevel" + (i - 1), i - 1);
+			Assert.Contains("Loaded scene " + buttons[i, 1], s.Run("call AcceptPolicy", "wait 0.1", "click PlayButton", "wait 0.1", "click " + buttons[i, 0], "wait 0.1"));
+		}
 
-		Session s = new Session();
+		// A fresh install: Level1 plays, Level2..Level6 show locked and load nothing.
+		string screen = Session.At().Run("screen");
+		Assert.Contains("Button Level1S", screen);
+		Assert.Contains("Box Level2LockedS", screen);
+		Assert.Equal(4, Session.Count(screen, "Box levelLeftLocked"));
+		for (int i = 2; i <= 6; i++)
+			Assert.DoesNotContain("Loaded scene", Session.At().Run("click Level" + i, "wait 0.1"));
+
+		Session other = new Session();
 		PlayerPrefs.SetInt("SavedLevel1", 2);
-		string screen = s.Run("call AcceptPolicy", "wait 0.1", "click PlayButton", "wait 0.1", "screen");
+		screen = other.Run("call AcceptPolicy", "wait 0.1", "click PlayButton", "wait 0.1", "screen");
 		Assert.DoesNotContain("Level1S", screen);
-		Assert.DoesNotContain("Level2S", screen);
-		Assert.Contains("Level3S", screen);
+		Assert.DoesNotContain("Level2", screen);
+		Assert.Contains("Box levelLeftLocked", screen);
 	}
 
 	[Fact]

@@ -20,10 +20,13 @@ class Session
 		game = new Game();
 	}
 
-	// From a fresh run through the policy and the menu to the level grid, then the grid's button.
+	// From a fresh run through the policy and the menu to the level grid, then the grid's button,
+	// with the level before it finished so that the button plays.
 	public static Session At(string gridButton = null)
 	{
 		Session s = new Session();
+		if (int.TryParse(gridButton?.Replace("Level", ""), out int level) && level > 1)
+			PlayerPrefs.SetInt("SavedLevel" + (level - 1), level - 1);
 		s.Run("call AcceptPolicy", "wait 0.1", "click PlayButton", "wait 0.1");
 		if (gridButton != null)
 			s.Run("click " + gridButton, "wait 0.1");
