@@ -73,8 +73,8 @@ public class level2 : MonoBehaviour
 	public void previous()
 	{
 		// The fade-out coroutine reads checkVariable before it changes below, so it grabs the
-		// current panel; donotfade starts after the change and grabs the new one.
-		StartCoroutine (dofade());
+		// current panel; fadeIn starts after the change and grabs the new one.
+		StartCoroutine (fadeOut());
 		movetimer = 2;
 		moveCheck = true;
 		checkVariable--;
@@ -85,13 +85,13 @@ public class level2 : MonoBehaviour
 		}
 		// The target panel is still inactive from Start; it is activated only after its fade
 		// finishes.
-		StartCoroutine (donotfade());
+		StartCoroutine (fadeIn());
 			
 	}
 	public void Next()
 	{
 		movecheck2 = true;
-		StartCoroutine (dofade());
+		StartCoroutine (fadeOut());
 		movetimer = 2;
 		moveCheck = true;
 		checkVariable++;
@@ -99,22 +99,22 @@ public class level2 : MonoBehaviour
 		{
 			checkVariable = 0;
 		}
-		StartCoroutine (donotfade());
+		StartCoroutine (fadeIn());
 	}
-	IEnumerator donotfade()
+	IEnumerator fadeIn()
 	{
-		CanvasGroup canGroupdonotfade = arrayButtons [checkVariable].GetComponent<CanvasGroup>();
-		while (canGroupdonotfade.alpha < 1.0f) {
+		CanvasGroup canGroupFadeIn = arrayButtons [checkVariable].GetComponent<CanvasGroup>();
+		while (canGroupFadeIn.alpha < 1.0f) {
 			// Steps 0.05 per frame, so a full fade takes about 20 frames whatever the frame rate.
-			canGroupdonotfade.alpha += 0.05f;
+			canGroupFadeIn.alpha += 0.05f;
 			yield return null;
 		}
-		canGroupdonotfade.interactable = true;
+		canGroupFadeIn.interactable = true;
 		arrayButtons [checkVariable].SetActive (true);
 		yield return null;
 	}
 
-	IEnumerator dofade()
+	IEnumerator fadeOut()
 	{
 		GameObject fadeButton = arrayButtons [checkVariable];
 		CanvasGroup canGroupFade = fadeButton.GetComponent<CanvasGroup>();
