@@ -46,14 +46,14 @@ public class fallCollision: MonoBehaviour
     {
         if (busComeCheck)
         {
-            Image ban = BRAKE.GetComponent<Image>();
-            Image RAC = Race.GetComponent<Image>();
+            Image brakeImage = BRAKE.GetComponent<Image>();
+            Image raceImage = Race.GetComponent<Image>();
             // Hides the images once, on the first frame after the bus arrives; the once flag stops
             // a re-hide after they come back.
             if(once)
             {
-                ban.enabled = false;
-                RAC.enabled = false;
+                brakeImage.enabled = false;
+                raceImage.enabled = false;
                 once = false;
             }
 			if (isIntroShown) {
@@ -62,8 +62,8 @@ public class fallCollision: MonoBehaviour
 				// drawing. Nothing resets it, so this fires once per scene load.
 				if (timeIntroShow < 0) {
 					isIntroShown = false;
-					ban.enabled = true;
-					RAC.enabled = true;
+					brakeImage.enabled = true;
+					raceImage.enabled = true;
 				}
 			}
         }
