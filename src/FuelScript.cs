@@ -71,73 +71,73 @@ public class FuelScript : MonoBehaviour
 				float x = PlayerPrefs.GetFloat("L1C1x");
 				float y = PlayerPrefs.GetFloat("L1C1y");
 				float z= PlayerPrefs.GetFloat("L1C1z");
-				float n = PlayerPrefs.GetFloat("L1R1x");
-				float r = PlayerPrefs.GetFloat("L1R1y");
-				float s = PlayerPrefs.GetFloat("L1R1z");
+				float rotX = PlayerPrefs.GetFloat("L1R1x");
+				float rotY = PlayerPrefs.GetFloat("L1R1y");
+				float rotZ = PlayerPrefs.GetFloat("L1R1z");
 				PlayerPrefs.SetInt("l1",0);
 				transform.position = new Vector3(x,y,z);
 				transform.rotation = Quaternion.Euler
-					( new Vector3(n,r,s));
+					( new Vector3(rotX,rotY,rotZ));
 			}
 			if(Application.loadedLevelName == "gameplay"){ // Level 2
 				float x = PlayerPrefs.GetFloat("L2C1x");
 				float y = PlayerPrefs.GetFloat("L2C1y");
 				float z= PlayerPrefs.GetFloat("L2C1z");
-				float n = PlayerPrefs.GetFloat("L2R1x");
-				float r = PlayerPrefs.GetFloat("L2R1y");
-				float s = PlayerPrefs.GetFloat("L2R1z");
+				float rotX = PlayerPrefs.GetFloat("L2R1x");
+				float rotY = PlayerPrefs.GetFloat("L2R1y");
+				float rotZ = PlayerPrefs.GetFloat("L2R1z");
 				PlayerPrefs.SetInt("l1",0);
 				transform.position = new Vector3(x,y,z);
 				transform.rotation = Quaternion.Euler
-					( new Vector3(n,r,s));
+					( new Vector3(rotX,rotY,rotZ));
 			}
 			if(Application.loadedLevelName== "gameplay2"){ // Level 3
 				float x = PlayerPrefs.GetFloat("L3C1x");
 				float y = PlayerPrefs.GetFloat("L3C1y");
 				float z= PlayerPrefs.GetFloat("L3C1z");
-				float n = PlayerPrefs.GetFloat("L3R1x");
-				float r = PlayerPrefs.GetFloat("L3R1y");
-				float s = PlayerPrefs.GetFloat("L3R1z");
+				float rotX = PlayerPrefs.GetFloat("L3R1x");
+				float rotY = PlayerPrefs.GetFloat("L3R1y");
+				float rotZ = PlayerPrefs.GetFloat("L3R1z");
 				PlayerPrefs.SetInt("l1",0);
 				transform.position = new Vector3(x,y,z);
 				transform.rotation = Quaternion.Euler
-					( new Vector3(n,r,s));
+					( new Vector3(rotX,rotY,rotZ));
 			}
 			if(Application.loadedLevelName== "gameplaydesert2"){ // Level 4
 				float x = PlayerPrefs.GetFloat("L4C1x");
 				float y = PlayerPrefs.GetFloat("L4C1y");
 				float z= PlayerPrefs.GetFloat("L4C1z");
-				float n = PlayerPrefs.GetFloat("L4R1x");
-				float r = PlayerPrefs.GetFloat("L4R1y");
-				float s = PlayerPrefs.GetFloat("L4R1z");
+				float rotX = PlayerPrefs.GetFloat("L4R1x");
+				float rotY = PlayerPrefs.GetFloat("L4R1y");
+				float rotZ = PlayerPrefs.GetFloat("L4R1z");
 				PlayerPrefs.SetInt("l1",0);
 				transform.position = new Vector3(x,y,z);
 				transform.rotation = Quaternion.Euler
-					( new Vector3(n,r,s));
+					( new Vector3(rotX,rotY,rotZ));
 			}
 			if(Application.loadedLevelName== "wellscene"){ // Level 5
 				float x = PlayerPrefs.GetFloat("L5C1x");
 				float y = PlayerPrefs.GetFloat("L5C1y");
 				float z= PlayerPrefs.GetFloat("L5C1z");
-				float n = PlayerPrefs.GetFloat("L5R1x");
-				float r = PlayerPrefs.GetFloat("L5R1y");
-				float s = PlayerPrefs.GetFloat("L5R1z");
+				float rotX = PlayerPrefs.GetFloat("L5R1x");
+				float rotY = PlayerPrefs.GetFloat("L5R1y");
+				float rotZ = PlayerPrefs.GetFloat("L5R1z");
 				PlayerPrefs.SetInt("l1",0);
 				transform.position = new Vector3(x,y,z);
 				transform.rotation = Quaternion.Euler
-					( new Vector3(n,r,s));
+					( new Vector3(rotX,rotY,rotZ));
 			}
 			if(Application.loadedLevelName== "wellscene2"){ // Level 6
 				float x = PlayerPrefs.GetFloat("L6C1x");
 				float y = PlayerPrefs.GetFloat("L6C1y");
 				float z= PlayerPrefs.GetFloat("L6C1z");
-				float n = PlayerPrefs.GetFloat("L6R1x");
-				float r = PlayerPrefs.GetFloat("L6R1y");
-				float s = PlayerPrefs.GetFloat("L6R1z");
+				float rotX = PlayerPrefs.GetFloat("L6R1x");
+				float rotY = PlayerPrefs.GetFloat("L6R1y");
+				float rotZ = PlayerPrefs.GetFloat("L6R1z");
 				PlayerPrefs.SetInt("l1",0);
 				transform.position = new Vector3(x,y,z);
 				transform.rotation = Quaternion.Euler
-					( new Vector3(n,r,s));
+					( new Vector3(rotX,rotY,rotZ));
 			}
 		}
 		// Set after the respawn so a checkpoint reload also starts with a full tank.
