@@ -172,16 +172,16 @@ public class FuelScript : MonoBehaviour
 	/// </summary>
 	public void ResetCar(){
 		transform.rotation = Quaternion.identity;
-		transform.position = new Vector3(init.transform.position.x, init.transform.position.y, init.transform.position.z);
+		transform.position = init.transform.position;
 		// An angle strictly between 60 and 300 degrees means the car is tilted more than 60
 		// degrees either way on that axis.
 		if (transform.eulerAngles.z < 300 && transform.eulerAngles.z > 60){
 			transform.rotation = Quaternion.identity;
-			transform.position = new Vector3(init.transform.position.x, init.transform.position.y, init.transform.position.z);
+			transform.position = init.transform.position;
 		}
 		if (transform.eulerAngles.x < 300 && transform.eulerAngles.x > 60){
 			transform.rotation = Quaternion.identity;
-			transform.position = new Vector3(init.transform.position.x, init.transform.position.y, init.transform.position.z);
+			transform.position = init.transform.position;
 		}
 	}
 

@@ -15,7 +15,7 @@ public class powerUpScript : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider other) {
 		
-		if(other.GetComponent<Collider>().tag == "PlayerCar" && once) 
+		if(other.tag == "PlayerCar" && once) 
 		{
 
 			// Destroy is deferred, so this flag blocks a repeat refill this frame.
