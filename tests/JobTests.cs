@@ -54,12 +54,7 @@ public class JobTests
 	{
 		string[,] buttons = { { "FreeRide", "9 (tutorial)" }, { "Level1", "4 (gameplay)" }, { "Level2", "3 (gameplaydesert)" }, { "Level3", "5 (gameplay2)" }, { "Level4", "6 (gameplaydesert2)" }, { "Level5", "7 (wellscene)" }, { "Level6", "8 (wellscene2)" } };
 		for (int i = 0; i < buttons.GetLength(0); i++)
-		{
-			Session s = new Session();
-			if (i > 1)
-				PlayerPrefs.SetInt("SavedLevel" + (i - 1), i - 1);
-			Assert.Contains("Loaded scene " + buttons[i, 1], s.Run("call AcceptPolicy", "wait 0.1", "click PlayButton", "wait 0.1", "click " + buttons[i, 0], "wait 0.1"));
-		}
+			Assert.Contains("Loaded scene " + buttons[i, 1], Session.At(buttons[i, 0]).Printed);
 
 		// A fresh install: Level1 plays, Level2..Level6 show locked and load nothing.
 		string screen = Session.At().Run("screen");

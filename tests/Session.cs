@@ -41,6 +41,8 @@ class Session
 		return output.ToString().Substring(from);
 	}
 
+	public string Printed => output.ToString();
+
 	public GameObject this[string name] => game.Find(name);
 
 	public static int Count(string text, string part) => text.Split('\n').Count(line => line.Trim() == part);
